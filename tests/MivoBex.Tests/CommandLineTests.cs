@@ -71,7 +71,7 @@ namespace MivoBex.Tests
         }
 
         [Fact]
-        public void SuccessMailListsTheFolders()
+        public async Task SuccessMailListsTheFolders()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -87,10 +87,11 @@ namespace MivoBex.Tests
                     Program.Main(new[] { "/settings", settings });
                 }
 
-                Assert.True(received.Wait(TimeSpan.FromSeconds(30)));
-                Assert.Contains("RCPT TO:<ops@example.test>", received.Result);
-                Assert.Contains("Subject: ElreLor Success", received.Result);
-                Assert.Contains("{/Finance/2026}", received.Result);
+                Assert.Same(received, await Task.WhenAny(received, Task.Delay(TimeSpan.FromSeconds(30))));
+                var mail = await received;
+                Assert.Contains("RCPT TO:<ops@example.test>", mail);
+                Assert.Contains("Subject: ElreLor Success", mail);
+                Assert.Contains("{/Finance/2026}", mail);
             }
             finally
             {

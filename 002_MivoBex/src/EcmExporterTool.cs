@@ -160,7 +160,8 @@ namespace MivoBex
                     if (!_silent)
                     {
                         Log.WriteLine(LogLevel.Info, this, "Cannot find exporter type in " + _lastErrorMessage);
-                        string title = _exporterTitle.Substring(0, _exporterTitle.IndexOf(' ')) + " Error";
+                        int titleEnd = _exporterTitle.IndexOf(' ');
+                        string title = (titleEnd < 0 ? _exporterTitle : _exporterTitle.Substring(0, titleEnd)) + " Error";
 
                         if (ParentHandle != IntPtr.Zero)
                         {

@@ -1,5 +1,6 @@
 namespace MivoBex.Tests
 {
+    using System;
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
@@ -9,30 +10,56 @@ namespace MivoBex.Tests
     public class WizardTests
     {
         /// <summary>
-        /// Runs the exporter with no command line while a timer fills the wizard and presses a button.
+        /// Runs the exporter's UI export while a timer hands the first window titled as given (any window
+        /// when no title is given) to an action.
         /// </summary>
-        private static void RunWizard(TestRepository repository, string button)
+        private static void ExportWithWindow(EcmExporterTool tool, string title, Action<Form> act)
         {
-            var tool = new EcmExporterTool("Folder Exporter", "FolderExporter.dll", "FolderExporter.FolderEcmExporter",
-                false, true, repository.File("results.xml"));
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Folder Exporter");
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => title == null || f.Text == title);
                     if (form == null)
                     {
                         return;
                     }
 
                     timer.Stop();
-                    form.Controls["Connection"].Text = repository.Repository;
-                    form.Controls["DestinationFolder"].Text = repository.Destination;
-                    ((Button)form.Controls[button]).PerformClick();
+                    act(form);
                 };
                 timer.Start();
                 tool.Export();
             }
+        }
+
+        /// <summary>
+        /// Runs the exporter with no command line while the wizard is filled and a button pressed.
+        /// </summary>
+        private static void RunWizard(TestRepository repository, string button)
+        {
+            var tool = new EcmExporterTool("Folder Exporter", "FolderExporter.dll", "FolderExporter.FolderEcmExporter",
+                false, true, repository.File("results.xml"));
+            ExportWithWindow(tool, "Folder Exporter", form =>
+            {
+                form.Controls["Connection"].Text = repository.Repository;
+                form.Controls["DestinationFolder"].Text = repository.Destination;
+                ((Button)form.Controls[button]).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void MissingPlugInShowsAnErrorBoxTitledWithAOneWordExporterTitle()
+        {
+            string caption = null;
+            ExportWithWindow(new EcmExporterTool("FolderExporter", "Missing.dll", "FolderExporter.FolderEcmExporter", false, true),
+                null, box =>
+                {
+                    caption = box.Text;
+                    box.Close();
+                });
+
+            Assert.Equal("FolderExporter Error", caption);
         }
 
         [Fact]

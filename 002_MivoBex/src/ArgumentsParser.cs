@@ -298,7 +298,7 @@ namespace MivoBex
             {
                 return null;
             }
-            return array;
+            return Array.FindAll(array, filter => filter != null);
         }
 
         private static bool ParseOringFilter(XmlNode destinationRoot)

@@ -36,8 +36,7 @@ namespace MivoBex.Tests
                     "<Filters Id=\"doc_Pages\" Title=\"Pages\" Type=\"Shape\" Condition=\"Equal\"><Value>3</Value></Filters>" +
                     "<Filters Id=\"doc_Type\" Title=\"Type\" Type=\"String\" Condition=\"In\"><Value>Invoice,\"Credit, Note\"</Value></Filters>"));
 
-                Assert.Null(arguments.Filters[0]);
-                var inList = (FilterValue)arguments.Filters[1].Value;
+                var inList = (FilterValue)Assert.Single(arguments.Filters).Value;
                 Assert.Equal(ConditionOperator.In, inList.Condition);
                 Assert.Equal(new object[] { "Invoice", "Credit, Note" }, inList.Values);
             }

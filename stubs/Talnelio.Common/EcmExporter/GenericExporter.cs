@@ -69,11 +69,6 @@ namespace Talnelio.Common.EcmExporter
             store.AppendChild(filters);
             foreach (var pair in parameters.Filters ?? new PropertyValuePair[0])
             {
-                if (pair == null)
-                {
-                    continue;
-                }
-
                 var filterValue = (FilterValue)pair.Value;
                 var filter = document.CreateElement("Filter");
                 filter.SetAttribute("Property", pair.Property.Id);

@@ -208,7 +208,7 @@ namespace MivoBex
                 var smtpClient = new SmtpClient(email.SmtpServer);
 
                 var mailMessage = new MailMessage { From = new MailAddress("ECMMigration@mailer.example") };
-                var emailAddress = email.ToEmail.Split(';');
+                var emailAddress = email.ToEmail.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 if (emailAddress.Length >= 1)
                 {
                     foreach (var tmpEmail in emailAddress)
@@ -258,7 +258,7 @@ namespace MivoBex
                 mailMessage.Body = string.Format(message, emailBody, arguments.DestinationFolder,
                     arguments.LogFolder, arguments.ExecutionReportFile, emailSubject);
 
-                mailMessage.IsBodyHtml = true;
+                mailMessage.IsBodyHtml = false;
 
                 smtpClient.Port = email.Port;
                 smtpClient.Send(mailMessage);

@@ -88,7 +88,7 @@ namespace MivoBex
         #region Static Methods
         private static void SetLogConfigurationFile()
         {
-            SetLogConfigurationFile(Utils.GetExeFilePath() + @"\EcmToEmc.log4net.xml");
+            SetLogConfigurationFile(Utils.GetExeFilePath());
 
         }
 
@@ -99,7 +99,7 @@ namespace MivoBex
                 
                 if (string.IsNullOrEmpty(fileName))
                     return;
-                string destFileName = fileName + "GenericExporter.log4net.xml";
+                string destFileName = Path.Combine(fileName, "GenericExporter.log4net.xml");
                 #region Create folder and save from resource
                 if (File.Exists(destFileName))
                     return;
@@ -212,10 +212,11 @@ namespace MivoBex
                             SaveResult(wizard.XMLFileName);
                         }
                 wizard.Terminate();
-                ecmExporter.Close();
             }
             finally
             {
+                if (ecmExporter != null)
+                    ecmExporter.Close();
                 AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_AssemblyResolve;
             }
         }
@@ -292,7 +293,7 @@ namespace MivoBex
                     List<string> missingFolders = BuildMissingFolders(folders, this.Arguments.Folders);
                     sb = new StringBuilder("There are some folders that could not be found:");
                     sb.AppendLine();
-                    sb.AppendLine(string.Format("Requested {0} folders", this.Arguments.Folders.Count));
+                    sb.AppendLine(string.Format("Requested {0} folders", folderCount));
                     sb.AppendLine();
                     sb.AppendLine(string.Format("Found {0} folders", folders.Length));
                     sb.AppendLine();
@@ -430,6 +431,7 @@ namespace MivoBex
             {
                 Log.WriteLine(LogLevel.Info,this, "EcmExporterTool.GetCustomOptionsParser");
                 string assemblyFilePath = Path.Combine(Utils.GetExeFilePath(), _assemblyFileName);
+                AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_AssemblyResolve;
                 AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
 
                 if (File.Exists(assemblyFilePath))
@@ -555,7 +557,7 @@ namespace MivoBex
                     if (!isFound)
                     {
                         Log.WriteLine("EcmExporterTool.CurrentDomain_AssemblyResolve", "Interop not found in machine registry, using default interop path");
-                        path = @"C:\Program Files (x86)\Common Files\Teklynx Shared Files\Programs\interop.Label.Application.dll";
+                        path = @"%ProgramFiles(x86)%\Common Files\Teklynx Shared Files\Programs\interop.Label.Application.dll";
                         string programFileFolder = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
                         path = path.Replace(@"%ProgramFiles(x86)%", programFileFolder);
 

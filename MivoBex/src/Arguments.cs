@@ -59,7 +59,7 @@ namespace MivoBex
         public bool
             OringFilter = false;
         public EmailNotification
-           Notication;
+           Notification;
 
        
         public bool

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
-using MivoBex;
 using Talnelio.Common;
 using Talnelio.Common.EcmExporter;
 using Talnelio.Common.CSV;
@@ -47,8 +46,7 @@ namespace MivoBex
                     case "-reexport": arguments.IsReExport = true; continue;
                     default:
                         {
-                            var switchC = arg;
-                            if ((switchC == "-export" || switchC == "/export"))
+                            if (arg == "-export" || arg == "/export")
                             {
                                 if (i + 1 < argv.Length && customOptionsParser != null)
                                 {
@@ -84,22 +82,22 @@ namespace MivoBex
             var xmldoc = new XmlDocument();
 
             xmldoc.Load(path);
-            var destinationRoot = xmldoc.DocumentElement;
-            arguments.DestinationFolder = ParseDestinationFolder(destinationRoot);
+            var settingsRoot = xmldoc.DocumentElement;
+            arguments.DestinationFolder = ParseDestinationFolder(settingsRoot);
 
             if (string.IsNullOrEmpty(arguments.DestinationFolder))
                 throw new ApplicationException(Resources.INVALIDDESTINATIONFOLDERVALUE);
-            arguments.Folders = ParseFoldersToExport(destinationRoot);
+            arguments.Folders = ParseFoldersToExport(settingsRoot);
 
             if (arguments.Folders == null || arguments.Folders.Count == 0)
                 if (arguments.RunAsCommandLine)
                     throw new ApplicationException(Resources.INVALIDEXPORTDIRECTORIESVALUE);
-            arguments.Filters = ParseFilters(destinationRoot);
-            arguments.OringFilter = ParseOringFilter(destinationRoot);
-            arguments.LogFolder = ParseLogFolder(destinationRoot);
-            arguments.ExecutionReportFile = ParseExecutionReportFile(destinationRoot);
-            arguments.Notication = ParseNotification(destinationRoot);
-            ParseCustomOptions(destinationRoot, arguments, customOptionsParser);
+            arguments.Filters = ParseFilters(settingsRoot);
+            arguments.OringFilter = ParseOringFilter(settingsRoot);
+            arguments.LogFolder = ParseLogFolder(settingsRoot);
+            arguments.ExecutionReportFile = ParseExecutionReportFile(settingsRoot);
+            arguments.Notification = ParseNotification(settingsRoot);
+            ParseCustomOptions(settingsRoot, arguments, customOptionsParser);
 
             using (var sw = new StringWriter())
             using (var writer = XmlWriter.Create(sw))
@@ -108,37 +106,37 @@ namespace MivoBex
                 xmldoc.WriteTo(writer);
                 writer.Flush();
 
-                var destByteData = Encoding.UTF8.GetBytes(sw.GetStringBuilder().ToString());
-                arguments.ExportSpecData = Convert.ToBase64String(destByteData);
+                var settingsBytes = Encoding.UTF8.GetBytes(sw.GetStringBuilder().ToString());
+                arguments.ExportSpecData = Convert.ToBase64String(settingsBytes);
             }
         }
 
-        private static EmailNotification ParseNotification(XmlNode destinationRoot)
+        private static EmailNotification ParseNotification(XmlNode settingsRoot)
         {
             try
             {
-                var xmlnode = destinationRoot.SelectSingleNode("Notification");
-                while (xmlnode != null)
+                var notificationNode = settingsRoot.SelectSingleNode("Notification");
+                while (notificationNode != null)
                 {
-                    var xmlnode3 = xmlnode.SelectSingleNode("Email");
-                    var xmlnode4 = xmlnode.SelectSingleNode("SmtpSuccess");
-                    var xmlnode5 = xmlnode.SelectSingleNode("Port");
+                    var emailNode = notificationNode.SelectSingleNode("Email");
+                    var smtpNode = notificationNode.SelectSingleNode("SmtpSuccess");
+                    var portNode = notificationNode.SelectSingleNode("Port");
                     string toEmail;
-                    if (xmlnode3 == null)
+                    if (emailNode == null)
                     {
                         return null;
                     }
-                    toEmail = xmlnode3.InnerText;
+                    toEmail = emailNode.InnerText;
                     string smtpServer;
-                    if (xmlnode4 == null)
+                    if (smtpNode == null)
                     {
                         return null;
                     }
-                    smtpServer = xmlnode4.InnerText;
+                    smtpServer = smtpNode.InnerText;
                     var port = 25;
-                    if (xmlnode5 != null && !string.IsNullOrEmpty(xmlnode5.InnerText))
+                    if (portNode != null && !string.IsNullOrEmpty(portNode.InnerText))
                     {
-                        port = int.Parse(xmlnode5.InnerText);
+                        port = int.Parse(portNode.InnerText);
                     }
                     if (string.IsNullOrEmpty(toEmail) || string.IsNullOrEmpty(smtpServer))
                     {
@@ -159,16 +157,15 @@ namespace MivoBex
             }
         }
 
-        private static string ParseDestinationFolder(XmlNode destinationRoot)
+        private static string ParseDestinationFolder(XmlNode settingsRoot)
         {
             var text = "";
             while (true)
             {
-                var xmlnodeList = destinationRoot.SelectNodes("DestinationPath");
+                var xmlnodeList = settingsRoot.SelectNodes("DestinationPath");
                 if (xmlnodeList != null && xmlnodeList.Count > 0)
                 {
-                    var value = xmlnodeList[0].InnerText;
-                    text = value;
+                    text = xmlnodeList[0].InnerText;
                 }
                 break;
             }
@@ -187,34 +184,33 @@ namespace MivoBex
             return text;
         }
 
-        private static FolderInfoCollection ParseFoldersToExport(XmlNode destinationRoot)
+        private static FolderInfoCollection ParseFoldersToExport(XmlNode settingsRoot)
         {
-            FolderInfoCollection result;
             try
             {
-                var xmlnodeList = destinationRoot.SelectNodes("Folders");
+                var xmlnodeList = settingsRoot.SelectNodes("Folders");
                 var folderInfoCollection = new FolderInfoCollection();
                 while (xmlnodeList != null)
                 {
                     var count = xmlnodeList.Count;
                     for (var i = 0; i < count; i++)
                     {
-                        var xmlnode = xmlnodeList[i];
-                        var path = xmlnode.InnerText;
+                        var folderNode = xmlnodeList[i];
+                        var path = folderNode.InnerText;
                         var recursive = false;
                         var id = string.Empty;
-                        if (xmlnode.Attributes != null)
+                        if (folderNode.Attributes != null)
                         {
-                            if (xmlnode.Attributes["id"] != null)
+                            if (folderNode.Attributes["id"] != null)
                             {
-                                id = xmlnode.Attributes["id"].Value;
+                                id = folderNode.Attributes["id"].Value;
                             }
                         }
-                        if (xmlnode.Attributes != null)
+                        if (folderNode.Attributes != null)
                         {
-                            if (xmlnode.Attributes["recursive"] != null)
+                            if (folderNode.Attributes["recursive"] != null)
                             {
-                                bool.TryParse(xmlnode.Attributes["recursive"].Value, out recursive);
+                                bool.TryParse(folderNode.Attributes["recursive"].Value, out recursive);
                             }
                         }
                         var item = new FolderInfo
@@ -227,86 +223,83 @@ namespace MivoBex
                     }
                     break;
                 }
-                result = folderInfoCollection;
+                return folderInfoCollection;
             }
             catch (Exception innerException)
             {
                 throw new ApplicationException(Resources.INVALIDEXPORTDIRECTORIESVALUE, innerException);
             }
-            return result;
         }
 
-        private static PropertyValuePair[] ParseFilters(XmlNode destinationRoot)
+        private static PropertyValuePair[] ParseFilters(XmlNode settingsRoot)
         {
-            var flag = false;
-            var array = new PropertyValuePair[0];
-            var xmlnodeList = destinationRoot.SelectNodes("Filters");
+            var anyFilterParsed = false;
+            var filters = new PropertyValuePair[0];
+            var xmlnodeList = settingsRoot.SelectNodes("Filters");
             if (xmlnodeList != null && xmlnodeList.Count > 0)
             {
-                array = new PropertyValuePair[xmlnodeList.Count];
-                for (var num = 0; num < xmlnodeList.Count; num++)
+                filters = new PropertyValuePair[xmlnodeList.Count];
+                for (var filterIndex = 0; filterIndex < xmlnodeList.Count; filterIndex++)
                 {
-                    var xmlnode = xmlnodeList[num];
-                    if (xmlnode.Attributes == null)
+                    var filterNode = xmlnodeList[filterIndex];
+                    if (filterNode.Attributes == null)
                     {
                         continue;
                     }
-                    var conditionOperator = ParseConditionOperator(xmlnode.Attributes["Condition"].Value);
-                    var value = xmlnode.Attributes["Id"].Value;
-                    var value2 = xmlnode.Attributes["Title"].Value;
+                    var conditionOperator = ParseConditionOperator(filterNode.Attributes["Condition"].Value);
+                    var id = filterNode.Attributes["Id"].Value;
+                    var title = filterNode.Attributes["Title"].Value;
                     PropertyType propertyType;
                     try
                     {
-                        propertyType = (PropertyType)Enum.Parse(typeof(PropertyType), xmlnode.Attributes["Type"].Value);
+                        propertyType = (PropertyType)Enum.Parse(typeof(PropertyType), filterNode.Attributes["Type"].Value);
                     }
                     catch (Exception exception)
                     {
-                        Log.WriteLine(LogLevel.Error, Resources.INVALIDFILTERTYPEEXCEPTION, xmlnode.Attributes["Type"].Value, exception);
+                        Log.WriteLine(LogLevel.Error, Resources.INVALIDFILTERTYPEEXCEPTION, filterNode.Attributes["Type"].Value, exception);
                         continue;
                     }
-                    var property = new Property(value, value2, propertyType);
-                    var xmlnodeList2 = xmlnode.SelectNodes("Value");
-                    var array2 = new object[xmlnodeList2.Count];
-                    for (var i = 0; i < xmlnodeList2.Count; i++)
+                    var property = new Property(id, title, propertyType);
+                    var valueNodes = filterNode.SelectNodes("Value");
+                    var parsedValues = new object[valueNodes.Count];
+                    for (var i = 0; i < valueNodes.Count; i++)
                     {
                         object convertedValue;
                         if (conditionOperator == ConditionOperator.In || conditionOperator == ConditionOperator.NotIn)
                         {
-                            convertedValue = xmlnodeList2[i].InnerText;
+                            convertedValue = valueNodes[i].InnerText;
                         }
                         else
                         {
-                            convertedValue = ConvertValue(property.PropertyType, xmlnodeList2[i].InnerText);
+                            convertedValue = ConvertValue(property.PropertyType, valueNodes[i].InnerText);
                         }
                         if (convertedValue != null)
                         {
-                            array2[i] = convertedValue;
+                            parsedValues[i] = convertedValue;
                         }
                     }
-                    PropertyValuePair propertyValuePair = null;
-                    var values = (conditionOperator == ConditionOperator.In || conditionOperator == ConditionOperator.NotIn) && array2.Length == 1
-                        ? CsvParser.Parse(array2[0].ToString()).Rows[0].ItemArray
-                        : array2;
+                    var values = (conditionOperator == ConditionOperator.In || conditionOperator == ConditionOperator.NotIn) && parsedValues.Length == 1
+                        ? CsvParser.Parse(parsedValues[0].ToString()).Rows[0].ItemArray
+                        : parsedValues;
 
                     var filterValue = new FilterValue(conditionOperator, values);
-                    propertyValuePair = new PropertyValuePair(property, filterValue);
-                    array[num] = propertyValuePair;
-                    flag = true;
+                    filters[filterIndex] = new PropertyValuePair(property, filterValue);
+                    anyFilterParsed = true;
                 }
             }
-            if (!flag)
+            if (!anyFilterParsed)
             {
                 return null;
             }
-            return Array.FindAll(array, filter => filter != null);
+            return Array.FindAll(filters, filter => filter != null);
         }
 
-        private static bool ParseOringFilter(XmlNode destinationRoot)
+        private static bool ParseOringFilter(XmlNode settingsRoot)
         {
             try
             {
                 var result = false;
-                var xmlnode = destinationRoot.SelectSingleNode("OringFilters");
+                var xmlnode = settingsRoot.SelectSingleNode("OringFilters");
                 if (xmlnode != null)
                 {
                     result = bool.Parse(xmlnode.InnerText);
@@ -319,18 +312,17 @@ namespace MivoBex
             }
         }
 
-        private static string ParseLogFolder(XmlNode destinationRoot)
+        private static string ParseLogFolder(XmlNode settingsRoot)
         {
             try
             {
                 var text = string.Empty;
                 while (true)
                 {
-                    var xmlnode = destinationRoot.SelectSingleNode("LogFolder");
+                    var xmlnode = settingsRoot.SelectSingleNode("LogFolder");
                     while (xmlnode != null)
                     {
-                        var innerText = xmlnode.InnerText;
-                        return innerText;
+                        return xmlnode.InnerText;
                     }
                     break;
                 }
@@ -342,18 +334,17 @@ namespace MivoBex
             }
         }
 
-        private static string ParseExecutionReportFile(XmlNode destinationRoot)
+        private static string ParseExecutionReportFile(XmlNode settingsRoot)
         {
             try
             {
                 var text = string.Empty;
                 while (true)
                 {
-                    var xmlnode = destinationRoot.SelectSingleNode("ExecutionReportFile");
+                    var xmlnode = settingsRoot.SelectSingleNode("ExecutionReportFile");
                     while (xmlnode != null)
                     {
-                        var innerText = xmlnode.InnerText;
-                        return innerText;
+                        return xmlnode.InnerText;
                     }
                     break;
                 }
@@ -365,11 +356,11 @@ namespace MivoBex
             }
         }
 
-        private static void ParseCustomOptions(XmlNode destinationRoot, Arguments arguments, ICustomOptionsParser customOptionsParser)
+        private static void ParseCustomOptions(XmlNode settingsRoot, Arguments arguments, ICustomOptionsParser customOptionsParser)
         {
             try
             {
-                var xmlElement = destinationRoot as XmlElement;
+                var xmlElement = settingsRoot as XmlElement;
                 if (xmlElement == null)
                 {
                     throw new ApplicationException(Resources.INVALIDCUSTOMOPTIONSEXCEPTION);
@@ -382,10 +373,10 @@ namespace MivoBex
                 }
                 else
                 {
-                    var node = xmlElement.SelectSingleNode("Username");
-                    if (node != null)
+                    var usernameNode = xmlElement.SelectSingleNode("Username");
+                    if (usernameNode != null)
                     {
-                        arguments.Username = node.InnerText;
+                        arguments.Username = usernameNode.InnerText;
                     }
                 }
 
@@ -396,10 +387,10 @@ namespace MivoBex
                 }
                 else
                 {
-                    var node2 = xmlElement.SelectSingleNode("Password");
-                    if (node2 != null)
+                    var passwordNode = xmlElement.SelectSingleNode("Password");
+                    if (passwordNode != null)
                     {
-                        arguments.Password = node2.InnerText;
+                        arguments.Password = passwordNode.InnerText;
                     }
                 }
 
@@ -410,10 +401,10 @@ namespace MivoBex
                 }
                 else
                 {
-                    var node3 = xmlElement.SelectSingleNode("Server");
-                    if (node3 != null)
+                    var serverNode = xmlElement.SelectSingleNode("Server");
+                    if (serverNode != null)
                     {
-                        arguments.Server = node3.InnerText;
+                        arguments.Server = serverNode.InnerText;
                     }
                 }
 
@@ -424,10 +415,10 @@ namespace MivoBex
                 }
                 else
                 {
-                    var node4 = xmlElement.SelectSingleNode("AutoDownload");
-                    if (node4 != null)
+                    var autoDownloadNode = xmlElement.SelectSingleNode("AutoDownload");
+                    if (autoDownloadNode != null)
                     {
-                        bool.TryParse(node4.InnerText, out arguments.AutoDownloadItems);
+                        bool.TryParse(autoDownloadNode.InnerText, out arguments.AutoDownloadItems);
                     }
                     else
                     {
@@ -442,10 +433,10 @@ namespace MivoBex
                 }
                 else
                 {
-                    var node5 = xmlElement.SelectSingleNode("includeSubfoldersResults");
-                    if (node5 != null)
+                    var subfoldersNode = xmlElement.SelectSingleNode("includeSubfoldersResults");
+                    if (subfoldersNode != null)
                     {
-                        bool.TryParse(node5.InnerText, out arguments.Subfolders);
+                        bool.TryParse(subfoldersNode.InnerText, out arguments.Subfolders);
                     }
                     else
                     {
@@ -455,10 +446,10 @@ namespace MivoBex
 
                 if (customOptionsParser != null)
                 {
-                    var xmlnode = xmlElement.SelectSingleNode("CustomOptions");
-                    if (xmlnode != null)
+                    var customOptionsNode = xmlElement.SelectSingleNode("CustomOptions");
+                    if (customOptionsNode != null)
                     {
-                        arguments.CustomOptions = ((ICustomOptions)customOptionsParser.GetCustomOptions(xmlnode)).GetPasswordDecryptedCustomOptions();
+                        arguments.CustomOptions = ((ICustomOptions)customOptionsParser.GetCustomOptions(customOptionsNode)).GetPasswordDecryptedCustomOptions();
                     }
                 }
             }
@@ -468,50 +459,50 @@ namespace MivoBex
             }
         }
 
-        private static void AdjustDates(XmlNode xmlNode, Arguments arguments)
+        private static void AdjustDates(XmlNode settingsRoot, Arguments arguments)
         {
             try
             {
-                var xmlnodeList = xmlNode.SelectNodes("Filters");
-                var xmlnode = xmlNode.SelectSingleNode("ServerTimeZoneOffset");
-                if (xmlnodeList == null)
+                var filterNodes = settingsRoot.SelectNodes("Filters");
+                var timeZoneOffsetNode = settingsRoot.SelectSingleNode("ServerTimeZoneOffset");
+                if (filterNodes == null)
                 {
                     return;
                 }
-                var flag = false;
-                for (var i = 0; i < xmlnodeList.Count && !flag; i++)
+                var modifiedFilterFound = false;
+                for (var i = 0; i < filterNodes.Count && !modifiedFilterFound; i++)
                 {
-                    var xmlnode2 = xmlnodeList[i];
-                    if (xmlnode2.Attributes != null)
+                    var filterNode = filterNodes[i];
+                    if (filterNode.Attributes != null)
                     {
-                        var value = xmlnode2.Attributes["Id"].Value;
-                        var value2 = xmlnode2.Attributes["Title"].Value;
-                        if (value == "sys_PropModified" && value2 == "DateTime")
+                        var id = filterNode.Attributes["Id"].Value;
+                        var title = filterNode.Attributes["Title"].Value;
+                        if (id == "sys_PropModified" && title == "DateTime")
                         {
-                            flag = true;
-                            var valueNodes = xmlnode2.SelectNodes("Value");
-                            var serverDateTime = Utils.CovertDateTimeToServerTimeZone(xmlnode, System.DateTime.Now);
+                            modifiedFilterFound = true;
+                            var valueNodes = filterNode.SelectNodes("Value");
+                            var serverDateTime = Utils.CovertDateTimeToServerTimeZone(timeZoneOffsetNode, System.DateTime.Now);
                             valueNodes[0].InnerXml = serverDateTime.ToString("yyyy-MM-dd");
                         }
                     }
                 }
-                if (flag)
+                if (modifiedFilterFound)
                 {
                     return;
                 }
-                var xmlnode3 = xmlNode.SelectSingleNode("Notifications");
-                var list2 = new List<PropertyValuePair>();
+                var notificationsNode = settingsRoot.SelectSingleNode("Notifications");
+                var filters = new List<PropertyValuePair>();
                 if (arguments.Filters != null)
                 {
-                    list2.AddRange(arguments.Filters);
+                    filters.AddRange(arguments.Filters);
                 }
-                var value3 = new Property("sys_PropModified", "DateTime", PropertyType.Date);
+                var modifiedProperty = new Property("sys_PropModified", "DateTime", PropertyType.Date);
                 const ConditionOperator conditionOperator = ConditionOperator.EqualsOrHigher;
                 var values = new object[1];
-                var serverDateTime2 = Utils.CovertDateTimeToServerTimeZone(xmlnode, System.DateTime.Now);
-                values[0] = serverDateTime2.ToString("yyyy-MM-dd");
-                list2.Add(new PropertyValuePair(value3, new FilterValue(conditionOperator, values)));
-                xmlnode3.InnerXml = WriteFilterValues(list2);
+                var serverNow = Utils.CovertDateTimeToServerTimeZone(timeZoneOffsetNode, System.DateTime.Now);
+                values[0] = serverNow.ToString("yyyy-MM-dd");
+                filters.Add(new PropertyValuePair(modifiedProperty, new FilterValue(conditionOperator, values)));
+                notificationsNode.InnerXml = WriteFilterValues(filters);
             }
             catch (Exception ex)
             {
@@ -522,30 +513,30 @@ namespace MivoBex
         private static string WriteFilterValues(IEnumerable<PropertyValuePair> filters)
         {
             var xmlDocument = new XmlDocument();
-            var xmlElement = xmlDocument.CreateElement("Notifications");
-            xmlDocument.AppendChild(xmlElement);
+            var notificationsElement = xmlDocument.CreateElement("Notifications");
+            xmlDocument.AppendChild(notificationsElement);
             if (filters != null)
             {
                 foreach (var propertyValuePair in filters)
                 {
                     var filterValue = (FilterValue)propertyValuePair.Value;
-                    var xmlElement2 = xmlDocument.CreateElement("Filter");
-                    xmlElement2.SetAttribute("Id", propertyValuePair.Property.Id);
-                    xmlElement2.SetAttribute("Title", propertyValuePair.Property.Title);
-                    xmlElement2.SetAttribute("Type", propertyValuePair.Property.PropertyType.ToString());
-                    xmlElement2.SetAttribute("Condition", ParseConditionOperator(filterValue.Condition));
-                    var xmlElement3 = xmlDocument.CreateElement("Values");
+                    var filterElement = xmlDocument.CreateElement("Filter");
+                    filterElement.SetAttribute("Id", propertyValuePair.Property.Id);
+                    filterElement.SetAttribute("Title", propertyValuePair.Property.Title);
+                    filterElement.SetAttribute("Type", propertyValuePair.Property.PropertyType.ToString());
+                    filterElement.SetAttribute("Condition", ParseConditionOperator(filterValue.Condition));
+                    var valuesElement = xmlDocument.CreateElement("Values");
                     for (var i = 0; i < filterValue.Values.Length; i++)
                     {
-                        var xmlElement4 = xmlDocument.CreateElement("Value");
-                        xmlElement4.InnerText = filterValue.Values[i].ToString();
-                        xmlElement3.AppendChild(xmlElement4);
+                        var valueElement = xmlDocument.CreateElement("Value");
+                        valueElement.InnerText = filterValue.Values[i].ToString();
+                        valuesElement.AppendChild(valueElement);
                     }
-                    xmlElement2.AppendChild(xmlElement3);
-                    xmlElement.AppendChild(xmlElement2);
+                    filterElement.AppendChild(valuesElement);
+                    notificationsElement.AppendChild(filterElement);
                 }
             }
-            return xmlElement.InnerXml;
+            return notificationsElement.InnerXml;
         }
 
         private static string ParseConditionOperator(ConditionOperator condition)

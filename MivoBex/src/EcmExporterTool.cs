@@ -92,14 +92,14 @@ namespace MivoBex
 
         }
 
-        private static void SetLogConfigurationFile(string fileName)
+        private static void SetLogConfigurationFile(string folder)
         {
             try
             {
                 
-                if (string.IsNullOrEmpty(fileName))
+                if (string.IsNullOrEmpty(folder))
                     return;
-                string destFileName = Path.Combine(fileName, "GenericExporter.log4net.xml");
+                string destFileName = Path.Combine(folder, "GenericExporter.log4net.xml");
                 #region Create folder and save from resource
                 if (File.Exists(destFileName))
                     return;
@@ -684,8 +684,7 @@ namespace MivoBex
                         Log.WriteLine(LogLevel.Info, "searching", "Getting {0} subfolders of {1}", subFolders.Length, currentFolder.Path);
                         for (i = 0; i < subFolders.Length; i++)
                         {
-                            Folder subFolder = subFolders[i];
-                            folderQueue.Enqueue(subFolder);
+                            folderQueue.Enqueue(subFolders[i]);
                         }
                     }
                 }

@@ -199,7 +199,7 @@ namespace MivoBex
             //Send email alert, if any.
             try
             {
-                var email = arguments.Notication;
+                var email = arguments.Notification;
                 if (email == null)
                 {
                     return;
@@ -208,12 +208,12 @@ namespace MivoBex
                 var smtpClient = new SmtpClient(email.SmtpServer);
 
                 var mailMessage = new MailMessage { From = new MailAddress("ECMMigration@mailer.example") };
-                var emailAddress = email.ToEmail.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                if (emailAddress.Length >= 1)
+                var emailAddresses = email.ToEmail.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                if (emailAddresses.Length >= 1)
                 {
-                    foreach (var tmpEmail in emailAddress)
+                    foreach (var address in emailAddresses)
                     {
-                        mailMessage.To.Add(tmpEmail);
+                        mailMessage.To.Add(address);
                     }
                 }
                 else
@@ -222,17 +222,17 @@ namespace MivoBex
                     return;
                 }
 
-                var emailSubject = string.Empty;
+                var status = string.Empty;
                 
                 StringBuilder emailBody = new StringBuilder();
                 if (successful)
                 {
-                    emailSubject = "Success";
+                    status = "Success";
                     mailMessage.Subject = @"ElreLor Success";
                 }
                 else
                 {
-                    emailSubject = "Failure";
+                    status = "Failure";
                     mailMessage.Subject = @"ElreLor FAILURE";
                 }
 
@@ -256,7 +256,7 @@ namespace MivoBex
                 emailBody.AppendLine("]");
 
                 mailMessage.Body = string.Format(message, emailBody, arguments.DestinationFolder,
-                    arguments.LogFolder, arguments.ExecutionReportFile, emailSubject);
+                    arguments.LogFolder, arguments.ExecutionReportFile, status);
 
                 mailMessage.IsBodyHtml = false;
 
@@ -327,10 +327,10 @@ namespace MivoBex
                     return;
                 }
 
-                var folder = destinationFolder + @"\EcmTestLog.txt";
-                if (!File.Exists(folder))
+                var logFile = destinationFolder + @"\EcmTestLog.txt";
+                if (!File.Exists(logFile))
                 {
-                    String destination = Path.GetDirectoryName(folder);
+                    String destination = Path.GetDirectoryName(logFile);
                     if (!Directory.Exists(destination))
                     {
                         Directory.CreateDirectory(destination);
@@ -341,7 +341,7 @@ namespace MivoBex
                     {
                         using (var sr = new StreamReader(s))
                         {
-                            File.WriteAllText(folder, sr.ReadToEnd());
+                            File.WriteAllText(logFile, sr.ReadToEnd());
                         }
                     }
                 }
@@ -355,10 +355,10 @@ namespace MivoBex
         {
             try
             {
-                var folder = Utils.GetExeFilePath() + "\\EcmTestConfig.txt";
-                if (!File.Exists(folder))
+                var configFile = Utils.GetExeFilePath() + "\\EcmTestConfig.txt";
+                if (!File.Exists(configFile))
                 {
-                    var destination = Path.GetDirectoryName(folder);
+                    var destination = Path.GetDirectoryName(configFile);
                     if (!Directory.Exists(destination))
                     {
                         Directory.CreateDirectory(destination);
@@ -369,7 +369,7 @@ namespace MivoBex
                     {
                         using (var sr = new StreamReader(s))
                         {
-                            File.WriteAllText(folder, sr.ReadToEnd());
+                            File.WriteAllText(configFile, sr.ReadToEnd());
                         }
                     }
                 }

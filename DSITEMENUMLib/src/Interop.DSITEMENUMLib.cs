@@ -17,7 +17,7 @@ namespace DSITEMENUMLib {
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("B64E98A2-2AAD-11D4-9A2C-00A0CC33613B")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4160)]
     public interface IGatewaySettings {
         
         /// <summary>

@@ -187,11 +187,11 @@ namespace DSITEMENUMLib
         [DispId(0x60020017), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         int ResetMenu();
         /// <summary>
-        /// TypeLibFunc 0x40 is the FHidden flag, which hides NextMenu from type-library browsers
+        /// The FHidden flag (0x40) of TypeLibFunc hides NextMenu from type-library browsers
         /// but does not block managed calls. It returns a string and passes a second int back
         /// through pRes, which the caller supplies as an out variable.
         /// </summary>
-        [DispId(0x60020018), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x60020018), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string NextMenu(out int pRes);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
